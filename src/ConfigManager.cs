@@ -305,6 +305,14 @@ public class ConfigManager
     // Dump config
     public void DumpConfigDataToConsole()
     {
+        foreach (var section in _configData)
+        {
+            Console.WriteLine($"[{section.Key}]");
+            foreach (var keyValue in section.Value)
+            {
+                Console.WriteLine($"{keyValue.Key}={keyValue.Value}");
+            }
+        }
     }
 
 
