@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.Wpf;
+using Newtonsoft.Json.Linq;
 
 namespace TelraNex
 {
@@ -41,8 +42,57 @@ namespace TelraNex
                 e.Handled = true;
                 ((App)Application.Current).OpenUrlInBrowser(e.Uri);
             };
+            core.WebMessageReceived += HandleWebMessage;
 
             core.Navigate(Origin + page);
+        }
+
+        // messages that the pages send with window.chrome.webview.postMessage({ action: ..., ... })
+        private async void HandleWebMessage(object sender, CoreWebView2WebMessageReceivedEventArgs e)
+        {
+            var app = (App)Application.Current;
+            JObject message = JObject.Parse(e.WebMessageAsJson);
+
+            switch ((string)message["action"])
+            {
+                case "login":
+                    app.LoginSuccess((string)message["accessToken"], (string)message["refreshToken"]);
+                    break;
+                case "getConfig":
+                    SendConfig();
+                    break;
+                case "setValue":
+                    string section = (string)message["section"];
+                    string key = (string)message["key"];
+                    string value = (string)message["value"];
+                    app.ConfigManager.SetValue(section, key, value);
+                    if (section == "AppSettings" && key == "StartOnBoot")
+                    {
+                        app.SetStartupLaunch(value == "1");
+                    }
+                    break;
+                case "addApp":
+                    string path = await app.PickExecutableFileAsync();
+                    if (path != null)
+                    {
+                        app.ConfigManager.SetValue("TunnelApps", "Apps", path);
+                    }
+                    SendConfig();
+                    break;
+                case "removeApp":
+                    app.ConfigManager.DeleteValue("TunnelApps", "Apps", (string)message["path"]);
+                    SendConfig();
+                    break;
+                case "unlink":
+                    app.UnlinkAccount();
+                    break;
+            }
+        }
+
+        // answer the main page with the whole config
+        private void SendConfig()
+        {
+            mainWindow.webView.CoreWebView2.PostWebMessageAsJson(((App)Application.Current).ConfigManager.ExportConfigToJson());
         }
     }
 }
