@@ -31,7 +31,11 @@ namespace TelraNex
                 stream = new MemoryStream();
                 // Re-encodes the image as PNG on every request, so the bytes served are the
                 // encoder's output rather than the exact bundled file.
-                Properties.Resources.ui_assets_img_icon_telranex_png.Save(stream, ImageFormat.Png);
+                // The getter builds a new Bitmap each time, so dispose of it once it is saved.
+                using (Bitmap icon = Properties.Resources.ui_assets_img_icon_telranex_png)
+                {
+                    icon.Save(stream, ImageFormat.Png);
+                }
             }
             else if (assetPath.EndsWith(".ico") || assetPath.EndsWith(".svg") || assetPath.EndsWith(".png") || assetPath.EndsWith(".jpg")
                 || assetPath.EndsWith(".woff2") || assetPath.EndsWith(".woff") || assetPath.EndsWith(".ttf"))
