@@ -45,9 +45,9 @@ namespace TelraNex
                         return;
                     }
 
-                    if (double.TryParse(latestVersion, out double latestVersionNumber) &&
-                        double.TryParse(currentVersion, out double currentVersionNumber) &&
-                        latestVersionNumber > currentVersionNumber)
+                    if (Version.TryParse(latestVersion, out Version latestVersionNumber) &&
+                        Version.TryParse(currentVersion, out Version currentVersionNumber) &&
+                        Padded(latestVersionNumber) > Padded(currentVersionNumber))
                     {
                         var result = MessageBox.Show($"A new version {latestVersion} is available. Would you like to download it?", "Update Available", MessageBoxButton.YesNo, MessageBoxImage.Information);
                         if (result == MessageBoxResult.Yes)
@@ -65,6 +65,12 @@ namespace TelraNex
                     return;
                 }
             }
+        }
+
+        // a part that a version string leaves out counts as 0, so "1.0" and "1.0.0" are one version
+        private static Version Padded(Version version)
+        {
+            return new Version(version.Major, version.Minor, Math.Max(version.Build, 0), Math.Max(version.Revision, 0));
         }
 
         public async Task DownloadUpdateAsync(string updateUrl)
