@@ -217,8 +217,8 @@ namespace TelraNex
 
         public async Task<string> PickExecutableFileAsync()
         {
-            // Create a new task to handle the file picking logic
-            return await Task.Run(() =>
+            // Show the dialog on the UI thread, which is STA, with the main window as its owner
+            return await Dispatcher.InvokeAsync(() =>
             {
                 var openFileDialog = new OpenFileDialog
                 {
@@ -227,7 +227,7 @@ namespace TelraNex
                 };
 
                 // Show the dialog
-                var result = openFileDialog.ShowDialog();
+                var result = openFileDialog.ShowDialog(mainWindow);
 
                 // Return the selected file path, or null if no file was selected
                 return result == true ? openFileDialog.FileName : null;
