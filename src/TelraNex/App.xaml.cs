@@ -104,7 +104,6 @@ namespace TelraNex
             base.OnExit(e);
         }
 
-        // Define the static GetUserAgent() method
         public static string GetUserAgent()
         {
             // Get the OS version
@@ -114,7 +113,6 @@ namespace TelraNex
             return $"TelraNex Desktop/{GetCurrentVersion()} (Windows {osVersion})";
         }
 
-        // Define the static GetCurrentVersion() method
         public static string GetCurrentVersion()
         {
             return "1.0"; // Return the current version of the app
@@ -206,10 +204,10 @@ namespace TelraNex
             }
 
             // Extract icon from the executable
-            Icon programIcon = System.Drawing.Icon.ExtractAssociatedIcon(exePath);
+            Icon programIcon = Icon.ExtractAssociatedIcon(exePath);
 
             // Get executable name (use product name if available, fallback to file name)
-            var fileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(exePath);
+            var fileVersionInfo = FileVersionInfo.GetVersionInfo(exePath);
             string programName = fileVersionInfo.ProductName ?? Path.GetFileNameWithoutExtension(exePath);
 
             return (programIcon, programName);
