@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel.Design;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -111,26 +110,26 @@ public class ConfigManager
             content.AppendLine();
 
             content.AppendLine("[Tokens]");
-            content.AppendLine($"AccessToken=");
-            content.AppendLine($"RefreshToken=");
+            content.AppendLine("AccessToken=");
+            content.AppendLine("RefreshToken=");
             content.AppendLine();
 
             content.AppendLine("[AppSettings]");
-            content.AppendLine($"StartOnBoot=0");
-            content.AppendLine($"AutoUpdate=1");
-            content.AppendLine($"AutoConnect=0");
-            content.AppendLine($"SystemNotifications=1");
-            content.AppendLine($"ProtSelection=auto");
-            content.AppendLine($"ProtSelected=WireGuard");
-            content.AppendLine($"ProtFallback=1");
-            content.AppendLine($"KillSwitch=0");
-            content.AppendLine($"IpLeak=0");
-            content.AppendLine($"DnsLeak=0");
-            content.AppendLine($"SplitEnabled=0");
+            content.AppendLine("StartOnBoot=0");
+            content.AppendLine("AutoUpdate=1");
+            content.AppendLine("AutoConnect=0");
+            content.AppendLine("SystemNotifications=1");
+            content.AppendLine("ProtSelection=auto");
+            content.AppendLine("ProtSelected=WireGuard");
+            content.AppendLine("ProtFallback=1");
+            content.AppendLine("KillSwitch=0");
+            content.AppendLine("IpLeak=0");
+            content.AppendLine("DnsLeak=0");
+            content.AppendLine("SplitEnabled=0");
             content.AppendLine();
 
             content.AppendLine("[TunnelApps]");
-            content.AppendLine($"Apps=");
+            content.AppendLine("Apps=");
 
             // Encrypt content if encryption is enabled
             string encryptedContent = useEncryption ? Encrypt(content.ToString()) : content.ToString();
