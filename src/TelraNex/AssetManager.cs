@@ -48,7 +48,7 @@ namespace TelraNex
                 String str = getTextAsset();
                 // Encoding.GetBytes writes no byte-order mark, so the stream holds only the
                 // encoded characters. For example, "é" becomes the two bytes C3 A9.
-                stream = new MemoryStream(UTF8Encoding.UTF8.GetBytes(str));
+                stream = new MemoryStream(Encoding.UTF8.GetBytes(str));
             }
             return stream;
         }
